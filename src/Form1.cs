@@ -622,8 +622,9 @@ namespace BreathFileViewer
                         string[] substrings = str.Split(new char[] { ',', ';' });
                         
                         // Columns 0 to 4 are the abdominal, thoracic, X, Y and Z integers. Column
-                        // 5 is the time tag, and columns 6 to 8 are kept as text.
-                        if (substrings.Length >= 8)
+                        // 5 is the time tag, and columns 6 to 8 are kept as text, so a good row
+                        // has 9 fields.
+                        if (substrings.Length >= 9)
                             {
                                 ok &= int.TryParse(substrings[0], out  R1);
                                 ok &= int.TryParse(substrings[1], out R2);
@@ -633,7 +634,7 @@ namespace BreathFileViewer
                             }
                         // A row with too few fields or a non-integer value in the first five
                         // columns counts as bad.
-                        if (substrings.Length < 8 || !ok)
+                        if (substrings.Length < 9 || !ok)
                         {
                             // A bad first row aborts the read, because there is no previous sample
                             // to copy.
@@ -1687,8 +1688,8 @@ namespace BreathFileViewer
                     count++;
                 }
             }
-            // The rate is estimated at index (first+last)/2.
-            sps=CalcSamplePerSecond((last_sample_nr+ first_sample_nr)/2);
+            // The rate is estimated at the sample under window index (first+last)/2.
+            sps=CalcSamplePerSecond(zoomfrom + (last_sample_nr+ first_sample_nr)/2);
             if (count < 2) // Preperiod not found;
             {
                 BPMCycleOutput.Text = "BPM@cursor: -";
@@ -1766,7 +1767,7 @@ namespace BreathFileViewer
             }
 
 
-            float sps = CalcSamplePerSecond(x);
+            float sps = CalcSamplePerSecond(zoomfrom + x);
             labelSamplesPerSecond.Text =  string.Format("{0:0.00} Samples/Second", sps);
             BPMcount = 1;
             // Markers at 150 and 250 at 25 samples per second give 60*25/100 = 15.
