@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace BreathFileViewer.Tests
@@ -78,16 +79,16 @@ namespace BreathFileViewer.Tests
 
         /// <summary>
         /// Writes a recording: 25 rows a second, a tag on the first row of each 10-second block,
-        /// a breath every 5 seconds (125 rows) on both belts and the accelerometer mostly on Y.
+        /// a breath every period rows (5 seconds) on both belts and the accelerometer mostly on Y.
         /// change may rewrite a row.
         /// </summary>
-        public static string Recording(int rows = 5000, Func<int, string, string> change = null)
+        public static string Recording(int rows = 5000, int period = 125, Func<int, string, string> change = null)
         {
             DateTime start = new DateTime(2024, 3, 1, 10, 0, 0);
             string path = Path.Combine(Path.GetTempPath(), "bz-" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllLines(path, Enumerable.Range(0, rows).Select(i =>
             {
-                double wave = Math.Sin(2 * Math.PI * i / 125);
+                double wave = Math.Sin(2 * Math.PI * i / period);
                 string tag = i % 250 == 0 ? start.AddSeconds(i / 25).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : "";
                 string row = string.Format("{0},{1},50,900,-100,{2},{3},30,0", (int)(1000 + 200 * wave), (int)(800 + 150 * wave), tag, i);
                 return change == null ? row : change(i, row);
@@ -105,6 +106,27 @@ namespace BreathFileViewer.Tests
             ToolStripMenuItem open = Get<ToolStripMenuItem>(form, "openToolStripMenuItem");
             messages = Answer(open.PerformClick, path);
             return form;
+        }
+
+        /// <summary>
+        /// Indices of the points that are not empty: the marked highs in zoom Series[3].
+        /// </summary>
+        public static List<int> Marks(Series series)
+        {
+            return Enumerable.Range(0, series.Points.Count).Where(i => !series.Points[i].IsEmpty).ToList();
+        }
+
+        public static double Y(DataPoint point)
+        {
+            return Get<double>(point, "YValue");
+        }
+
+        /// <summary>
+        /// The number after the colon of a label such as "BPM window: 12.00".
+        /// </summary>
+        public static double Number(Label label)
+        {
+            return double.Parse(label.Text.Split(':')[1]);
         }
 
         public static Form1 Open(string path)
