@@ -29,5 +29,18 @@ namespace BreathFileViewer.Tests
                 Assert.True(Ui.Get<System.Windows.Forms.Panel>(form, "panel1").Visible);
             }
         }
+
+        [Fact]
+        public void ExitEndsTheProgram()
+        {
+            Form1 form = new Form1();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => Ui.Get<System.Windows.Forms.ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                timer.Start();
+                System.Windows.Forms.Application.Run(form);
+            }
+            Assert.True(form.IsDisposed);
+        }
     }
 }

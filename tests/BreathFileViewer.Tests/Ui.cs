@@ -23,6 +23,11 @@ namespace BreathFileViewer.Tests
             return (T)target.GetType().GetField(field, Any).GetValue(target);
         }
 
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, Any).SetValue(target, value);
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, Any).Invoke(target, args);
@@ -106,6 +111,15 @@ namespace BreathFileViewer.Tests
             ToolStripMenuItem open = Get<ToolStripMenuItem>(form, "openToolStripMenuItem");
             messages = Answer(open.PerformClick, path);
             return form;
+        }
+
+        /// <summary>
+        /// Lengths of every per-sample list.
+        /// </summary>
+        public static int[] Lengths(Form1 form)
+        {
+            string[] lists = { "R1orgList", "R2orgList", "R1list", "R2list", "Xlist", "Ylist", "Zlist", "Timetags", "PacketnrList", "TempList", "EventList" };
+            return lists.Select(name => Get<System.Collections.IList>(form, name).Count).ToArray();
         }
 
         /// <summary>
