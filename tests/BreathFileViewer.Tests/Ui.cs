@@ -84,7 +84,8 @@ namespace BreathFileViewer.Tests
 
         /// <summary>
         /// Writes a recording: 25 rows a second, a tag on the first row of each 10-second block,
-        /// a breath every period rows (5 seconds) on both belts and the accelerometer mostly on Y.
+        /// a breath every period rows (125, 5 seconds, by default) on both belts and the accelerometer
+        /// mostly on Y.
         /// change may rewrite a row.
         /// </summary>
         public static string Recording(int rows = 5000, int period = 125, Func<int, string, string> change = null)
