@@ -1630,10 +1630,18 @@ namespace BreathFileViewer
             }
             else
             {
-                DateTime dt1 = DateTime.Parse(Timetags[first_sample_nr]);
-                DateTime dt2 = DateTime.Parse(Timetags[last_sample_nr]);
+                DateTime dt1, dt2;
+                try
+                {
+                    dt1 = DateTime.Parse(Timetags[first_sample_nr]);
+                    dt2 = DateTime.Parse(Timetags[last_sample_nr]);
+                } catch (FormatException)
+                {
+                    return 0.0f;
+                }
                 TimeSpan difference = dt2 - dt1; TimeSpan secs = new TimeSpan(0, 0, 0, 10,0);
-                // Any spacing other than exactly 10 seconds also gives 0.
+                // A tag that does not parse (above), or any spacing other than exactly 10 seconds,
+                // also gives 0.
                 if (difference != secs) 
                 {
                     return 0.0f; 
