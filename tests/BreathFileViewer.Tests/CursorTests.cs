@@ -17,7 +17,7 @@ namespace BreathFileViewer.Tests
         /// Moves the mouse over the overview to the pixel of a point and returns the point the
         /// cursor took.
         /// </summary>
-        static int Hover(Chart chart, double point)
+        internal static int Hover(Chart chart, double point)
         {
             Ui.Mouse(chart, "Move", chart.ChartAreas[0].AxisX.ValueToPixelPosition(point), 100);
             return (int)chart.ChartAreas[0].CursorX.Position;
