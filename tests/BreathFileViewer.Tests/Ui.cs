@@ -62,6 +62,9 @@ namespace BreathFileViewer.Tests
                     }
                 };
                 timer.Start();
+                // Mono's file dialog falls back to ~/Desktop when its last folder is gone; if that is
+                // missing too it shows a message box from inside the Tick above, and the run never ends.
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                 action();
             }
             return messages;
