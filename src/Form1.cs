@@ -1400,8 +1400,8 @@ namespace BreathFileViewer
             // of 100 and a window of 400, -100 becomes 0.
             zoomfrom = Math.Max(ChartR12Extend_index - (ZoomLength / 2), 0);
             // Keeps the window inside the data. With 10000 samples and a centre of 9900, the start
-            // is min(9700, 9599) = 9599.
-            if (zoomfrom>0) { zoomfrom = Math.Min(zoomfrom, R1list.Count-ZoomLength-1); }
+            // is min(9700, 9599) = 9599. A recording shorter than the window starts at 0.
+            if (zoomfrom>0) { zoomfrom = Math.Max(Math.Min(zoomfrom, R1list.Count-ZoomLength-1), 0); }
             int zooomto = Math.Min((zoomfrom + ZoomLength), R1list.Count - 1);
 
             // clear zoomwindow

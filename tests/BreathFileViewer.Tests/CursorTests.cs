@@ -40,6 +40,15 @@ namespace BreathFileViewer.Tests
                 Assert.StartsWith("\u2283 Ax50 Ay900 Az-100 x" + 2 * point, Ui.Get<Label>(form, "OrientationLabel").Text);
                 Assert.NotSame(picture, Ui.Get<PictureBox>(form, "pictureBox1").Image);
             }
+
+            // In a recording shorter than the zoom window, the window starts at 0 wherever the
+            // cursor is.
+            using (Form1 form = Ui.Open(Ui.Recording(300)))
+            {
+                Hover(Ui.Get<Chart>(form, "chartR12Extend"), 250);
+                Assert.Equal(0, Ui.Get<int>(form, "zoomfrom"));
+                Assert.Equal(299, Ui.Get<Chart>(form, "chartR12Zoom").Series[3].Points.Count);
+            }
         }
 
         [Fact]
