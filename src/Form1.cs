@@ -714,7 +714,7 @@ namespace BreathFileViewer
         float GlobalSamplesPerSecond;
         /// <summary>
         /// Starting coefficient, recomputed as 0.05/rate only when the "Remove offset" checkbox
-        /// changes.
+        /// changes while a rate is known.
         /// </summary>
         float alphaHPF = 0.005f;
         /// <summary>
@@ -740,7 +740,8 @@ namespace BreathFileViewer
         /// </summary>
         private void HPFcheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            alphaHPF = (float)(0.05 / GlobalSamplesPerSecond);
+            // Without a known rate the coefficient keeps its value.
+            if (GlobalSamplesPerSecond > 0) { alphaHPF = (float)(0.05 / GlobalSamplesPerSecond); }
             // Repaints the checkbox before the slow reload so that its new state shows
             // immediately.
             HPFcheckbox.Invalidate();

@@ -35,6 +35,21 @@ namespace BreathFileViewer.Tests
                 Assert.InRange(filtered.Skip(2500).Min(), -250, -150);
                 Assert.Equal(filtered[2000], Ui.Y(Ui.Get<Chart>(form, "chartR12Extend").Series[0].Points[1000]));
             }
+
+            // Toggled before a recording is open, when no rate is known, the coefficient keeps its
+            // value and the high-pass still removes the offset of the recording opened next.
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                CheckBox offset = Ui.Get<CheckBox>(form, "HPFcheckbox");
+                offset.Checked = false;
+                offset.Checked = true;
+                Ui.Answer(Ui.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").PerformClick, Ui.Recording());
+                Assert.Equal(0.005, Ui.Get<float>(form, "alphaHPF"), 6);
+                List<int> filtered = Ui.Get<List<int>>(form, "R1list");
+                Assert.InRange(filtered.Skip(2500).Max(), 150, 250);
+                Assert.InRange(filtered.Skip(2500).Min(), -250, -150);
+            }
         }
 
         [Fact]
