@@ -1481,7 +1481,7 @@ namespace BreathFileViewer
             chartXYZZoom.ChartAreas[0].CursorX.LineWidth = 1;
             // Puts the zoom cursors at the middle of the window, which is the sample under the
             // overview cursor.
-            chartR12Zoom.ChartAreas[0].CursorX.Position = (int)(chartR12Zoom.Series[0].Points.Count/2);
+            chartR12Zoom.ChartAreas[0].CursorX.Position = (int)(chartR12Zoom.Series[3].Points.Count/2);
             chartXYZZoom.ChartAreas[0].CursorX.Position = (int)(chartXYZZoom.Series[0].Points.Count / 2);
             chartR12Zoom.Update();chartXYZZoom.Update();
             // zoomfrom plus the cursor point gives the sample index.
@@ -1564,6 +1564,7 @@ namespace BreathFileViewer
         /// </summary>
         private void Showrotatedbitmap(RotateFlipType rot, bool flat)
         {
+            Image shown = pictureBox1.Image;
             if (flat)
             {
                 var pixlformat = feetbitmap.PixelFormat;
@@ -1580,6 +1581,8 @@ namespace BreathFileViewer
                 feetbitmapTmp.RotateFlip(rot);
                 pictureBox1.Image = feetbitmapTmp;
             }
+            // The replaced picture is no longer shown, so its bitmap is released.
+            if (shown != null) { shown.Dispose(); }
             pictureBox1.Update();
         }
 
@@ -1954,11 +1957,11 @@ namespace BreathFileViewer
         private enum FeatureChannelOptions { None, Abd, Tho, AbdTho}
 
         /// <summary>
-        /// Passes the overview selection as point indices, without multiplying by sparse_step.
+        /// Selection points times sparse_step give sample indices.
         /// </summary>
         private void buttonWriteSel_Click(object sender, EventArgs e)
         {
-            Write_File_Graph((int)((chartR12Extend.ChartAreas[0].CursorX.SelectionStart)), (int)((chartR12Extend.ChartAreas[0].CursorX.SelectionEnd)));
+            Write_File_Graph((int)((chartR12Extend.ChartAreas[0].CursorX.SelectionStart)*sparse_step), (int)((chartR12Extend.ChartAreas[0].CursorX.SelectionEnd)*sparse_step));
         }
 
         int selstart = -1;
@@ -2143,31 +2146,32 @@ namespace BreathFileViewer
         }
 
         /// <summary>
-        /// Adds five black lines at X 400..800, named Manual0 to Manual4. VAlist[i] addresses each
-        /// new line only when VAlist starts empty.
+        /// Adds five black lines at X 400..800, each named Manual with its place in VAlist, so the
+        /// names stay distinct next to gap lines and earlier manual lines.
         /// </summary>
         private void CreateVerticalLines()
         {
             for (int i = 0; i < 5; i++)
             {
+                int n = VAlist.Count;
                 VAlist.Add(new VerticalLineAnnotation());
                 //Set the Y axis for the vertical line
                 //and put it on the chart area x axis
                 //so it makes it vertical
-                VAlist[i].AxisX = chartR12Extend.ChartAreas[0].AxisX;
-                VAlist[i].AxisY = chartR12Extend.ChartAreas[0].AxisY;
+                VAlist[n].AxisX = chartR12Extend.ChartAreas[0].AxisX;
+                VAlist[n].AxisY = chartR12Extend.ChartAreas[0].AxisY;
 
                 //Set the other properties
                 //we want it to be infinitive long so it covers
                 //whole area
-                VAlist[i].IsInfinitive = true;
-                VAlist[i].ClipToChartArea = chartR12Extend.ChartAreas[0].Name;
-                VAlist[i].Name = "Manual" + string.Format("{0}", i);
-                VAlist[i].LineColor = Color.Black;
-                VAlist[i].LineWidth = 2;
-                VAlist[i].X = 400 + (i * 100);
+                VAlist[n].IsInfinitive = true;
+                VAlist[n].ClipToChartArea = chartR12Extend.ChartAreas[0].Name;
+                VAlist[n].Name = "Manual" + string.Format("{0}", n);
+                VAlist[n].LineColor = Color.Black;
+                VAlist[n].LineWidth = 2;
+                VAlist[n].X = 400 + (i * 100);
                 //And finaly added it as annotation
-                chartR12Extend.Annotations.Add(VAlist[i]);
+                chartR12Extend.Annotations.Add(VAlist[n]);
             }
         }
 
