@@ -812,19 +812,19 @@ namespace BreathFileViewer
             // Stops short of the last bucket, so every inner loop stays inside the lists.
             for (index=0; index<R1list.Count-1-sparse_step; index += sparse_step)
             {
-                // Start values: val1max and val2max collect the bucket minimum through Math.Min,
-                // and val1min and val2min collect the maximum through Math.Max.
-                int val1max = 1000000;
-                int val1min = -1000000;
-                int val2max = 1000000;
-                int val2min = -1000000;
+                // Start values: val1min and val2min collect the bucket minimum through Math.Min,
+                // and val1max and val2max collect the maximum through Math.Max.
+                int val1min = 1000000;
+                int val1max = -1000000;
+                int val2min = 1000000;
+                int val2max = -1000000;
 
                 for (int i=index; i< index+ sparse_step; i++)
                 {
-                    val1max = Math.Min(val1max, R1list[i]);
-                    val1min = Math.Max(val1min, R1list[i]);
-                    val2max = Math.Min(val2max, R2list[i]);
-                    val2min = Math.Max(val2min, R2list[i]);
+                    val1min = Math.Min(val1min, R1list[i]);
+                    val1max = Math.Max(val1max, R1list[i]);
+                    val2min = Math.Min(val2min, R2list[i]);
+                    val2max = Math.Max(val2max, R2list[i]);
                 }
 
                 // Alternating between minimum and maximum keeps the breathing swing visible after
@@ -832,13 +832,13 @@ namespace BreathFileViewer
                 // value.
                 if (minmax)
                 {
-                    chartR12Extend.Series[1].Points.AddXY(Timetags[index], val2max);// y touwtrek de minimum waard
-                    chartR12Extend.Series[0].Points.AddXY(Timetags[index], val1max);// x touwtrek
+                    chartR12Extend.Series[1].Points.AddXY(Timetags[index], val2min);// y touwtrek de minimum waard
+                    chartR12Extend.Series[0].Points.AddXY(Timetags[index], val1min);// x touwtrek
                 }
                 else
                 {
-                    chartR12Extend.Series[1].Points.AddXY(Timetags[index], val2min);// y touwtrek de minimum waard
-                    chartR12Extend.Series[0].Points.AddXY(Timetags[index], val1min);// x touwtrek
+                    chartR12Extend.Series[1].Points.AddXY(Timetags[index], val2max);// y touwtrek
+                    chartR12Extend.Series[0].Points.AddXY(Timetags[index], val1max);// x touwtrek
                 }
                 minmax = !minmax;
 
