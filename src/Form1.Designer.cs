@@ -116,7 +116,7 @@ namespace BreathFileViewer
             this.labelLineNr = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.groupBoxZoomfilters = new System.Windows.Forms.GroupBox();
-            this.radioButtonZomFiltered = new System.Windows.Forms.RadioButton();
+            this.radioButtonZoomFiltered = new System.Windows.Forms.RadioButton();
             this.radioButtonZoomOriginal = new System.Windows.Forms.RadioButton();
             this.groupBoxFilters = new System.Windows.Forms.GroupBox();
             this.groupBoxZoom = new System.Windows.Forms.GroupBox();
@@ -876,7 +876,7 @@ namespace BreathFileViewer
             // 
             // groupBoxZoomfilters
             // 
-            this.groupBoxZoomfilters.Controls.Add(this.radioButtonZomFiltered);
+            this.groupBoxZoomfilters.Controls.Add(this.radioButtonZoomFiltered);
             this.groupBoxZoomfilters.Controls.Add(this.groupBoxZoom);
             this.groupBoxZoomfilters.Controls.Add(this.radioButtonZoomOriginal);
             this.groupBoxZoomfilters.Location = new System.Drawing.Point(12, 484);
@@ -886,17 +886,17 @@ namespace BreathFileViewer
             this.groupBoxZoomfilters.TabStop = false;
             this.groupBoxZoomfilters.Text = "Zoom window";
             // 
-            // radioButtonZomFiltered
+            // radioButtonZoomFiltered
             // 
-            this.radioButtonZomFiltered.AutoSize = true;
-            this.radioButtonZomFiltered.Checked = true;
-            this.radioButtonZomFiltered.Location = new System.Drawing.Point(6, 34);
-            this.radioButtonZomFiltered.Name = "radioButtonZomFiltered";
-            this.radioButtonZomFiltered.Size = new System.Drawing.Size(83, 17);
-            this.radioButtonZomFiltered.TabIndex = 44;
-            this.radioButtonZomFiltered.TabStop = true;
-            this.radioButtonZomFiltered.Text = "Filtered data";
-            this.radioButtonZomFiltered.UseVisualStyleBackColor = true;
+            this.radioButtonZoomFiltered.AutoSize = true;
+            this.radioButtonZoomFiltered.Checked = true;
+            this.radioButtonZoomFiltered.Location = new System.Drawing.Point(6, 34);
+            this.radioButtonZoomFiltered.Name = "radioButtonZoomFiltered";
+            this.radioButtonZoomFiltered.Size = new System.Drawing.Size(83, 17);
+            this.radioButtonZoomFiltered.TabIndex = 44;
+            this.radioButtonZoomFiltered.TabStop = true;
+            this.radioButtonZoomFiltered.Text = "Filtered data";
+            this.radioButtonZoomFiltered.UseVisualStyleBackColor = true;
             // 
             // radioButtonZoomOriginal
             // 
@@ -1070,7 +1070,7 @@ namespace BreathFileViewer
         private System.Windows.Forms.Label labelLineNr;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.GroupBox groupBoxZoomfilters;
-        private System.Windows.Forms.RadioButton radioButtonZomFiltered;
+        private System.Windows.Forms.RadioButton radioButtonZoomFiltered;
         private System.Windows.Forms.RadioButton radioButtonZoomOriginal;
         private System.Windows.Forms.GroupBox groupBoxFilters;
         private System.Windows.Forms.GroupBox groupBoxZoom;

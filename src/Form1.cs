@@ -525,7 +525,7 @@ namespace BreathFileViewer
         /// Limits the format-error message box to the first gap scan after opening a file. Later
         /// reloads only draw the red lines.
         /// </summary>
-        bool firstloadingofffile = true;
+        bool firstloadingoffile = true;
 
         /// <summary>
         /// Source file path. Write_File_Selection reads it again, and the save handlers show it in
@@ -574,7 +574,7 @@ namespace BreathFileViewer
         /// </summary>
         private void ReadFromFileAndLiveProcess_CSV()
         {
-            firstloadingofffile = true;
+            firstloadingoffile = true;
 
             // Tag for rows before the first non-empty time column and for copied rows.
             string datestring = "31/12/2021 00:00:00";
@@ -872,7 +872,7 @@ namespace BreathFileViewer
                 {
                     if (!error)
                     {
-                        if (firstloadingofffile)
+                        if (firstloadingoffile)
                         {
                             MessageBox.Show("Input file format error at line  " + k.ToString() + ": " + Timetags[k], "", MessageBoxButtons.OK);
                         }
@@ -907,7 +907,7 @@ namespace BreathFileViewer
                     }
                 }
             }
-            firstloadingofffile = false;
+            firstloadingoffile = false;
         }
 
         /// <summary>
@@ -1403,7 +1403,7 @@ namespace BreathFileViewer
             // Keeps the window inside the data. With 10000 samples and a centre of 9900, the start
             // is min(9700, 9599) = 9599. A recording shorter than the window starts at 0.
             if (zoomfrom>0) { zoomfrom = Math.Max(Math.Min(zoomfrom, R1list.Count-ZoomLength-1), 0); }
-            int zooomto = Math.Min((zoomfrom + ZoomLength), R1list.Count - 1);
+            int zoomto = Math.Min((zoomfrom + ZoomLength), R1list.Count - 1);
 
             // clear zoomwindow
             chartR12Zoom.Series[0].Points.Clear();
@@ -1415,7 +1415,7 @@ namespace BreathFileViewer
             chartXYZZoom.Series[2].Points.Clear();
             ZoomFeatureList.Clear();
             // fill accelerometerpart
-            for (int temp = zoomfrom; temp < zooomto; temp++)
+            for (int temp = zoomfrom; temp < zoomto; temp++)
             {
 					
                 // String X values place the zoom points by their index, starting at 0 for
@@ -1428,7 +1428,7 @@ namespace BreathFileViewer
             FeatureDataSeries = 2;       //if other series are not painted
             FeatureMarksSeries = 3;
 
-            for (int temp = zoomfrom; temp < zooomto; temp++)
+            for (int temp = zoomfrom; temp < zoomto; temp++)
             {
                 int val1, val2;
                 // With "Original data" selected, the zoom and the detector both use the raw

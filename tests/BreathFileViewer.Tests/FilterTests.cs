@@ -108,7 +108,7 @@ namespace BreathFileViewer.Tests
                 Assert.Equal(raw.Take(400).Select(v => (double)v), abd.Points.Select(Ui.Y));
                 Assert.Equal(3, Ui.Marks(Ui.Get<Chart>(form, "chartR12Zoom").Series[3]).Count);
 
-                Ui.Get<RadioButton>(form, "radioButtonZomFiltered").Checked = true;
+                Ui.Get<RadioButton>(form, "radioButtonZoomFiltered").Checked = true;
                 Assert.Equal(Ui.Get<List<int>>(form, "R1list").Take(400), detected);
             }
         }
