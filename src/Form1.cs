@@ -1415,33 +1415,33 @@ namespace BreathFileViewer
             chartXYZZoom.Series[2].Points.Clear();
             ZoomFeatureList.Clear();
             // fill accelerometerpart
-            for (int temp = zoomfrom; temp < zoomto; temp++)
+            for (int i = zoomfrom; i < zoomto; i++)
             {
 					
                 // String X values place the zoom points by their index, starting at 0 for
                 // zoomfrom.
-                chartXYZZoom.Series[0].Points.AddXY(Timetags[temp], Xlist[temp]);
-                chartXYZZoom.Series[1].Points.AddXY(Timetags[temp], Ylist[temp]);
-                chartXYZZoom.Series[2].Points.AddXY(Timetags[temp], Zlist[temp]);
+                chartXYZZoom.Series[0].Points.AddXY(Timetags[i], Xlist[i]);
+                chartXYZZoom.Series[1].Points.AddXY(Timetags[i], Ylist[i]);
+                chartXYZZoom.Series[2].Points.AddXY(Timetags[i], Zlist[i]);
             }
 
             FeatureDataSeries = 2;       //if other series are not painted
             FeatureMarksSeries = 3;
 
-            for (int temp = zoomfrom; temp < zoomto; temp++)
+            for (int i = zoomfrom; i < zoomto; i++)
             {
                 int val1, val2;
                 // With "Original data" selected, the zoom and the detector both use the raw
                 // values.
                 if (radioButtonZoomOriginal.Checked)
                 {
-                    val1 = R1orgList[temp];
-                    val2 = R2orgList[temp];
+                    val1 = R1orgList[i];
+                    val2 = R2orgList[i];
                 }
                 else
                 {
-                    val1 = R1list[temp];
-                    val2 = R2list[temp];
+                    val1 = R1list[i];
+                    val2 = R2list[i];
                 }
                 // Fill breathing graph
                 switch (FeatureChannel)
@@ -1450,27 +1450,27 @@ namespace BreathFileViewer
                     case FeatureChannelOptions.AbdTho:
                         int val = (val1 + val2) / 2;
                         ZoomFeatureList.Add(val);
-                        chartR12Zoom.Series[2].Points.AddXY(Timetags[temp], val);
-                        chartR12Zoom.Series[3].Points.AddXY(Timetags[temp], val);
+                        chartR12Zoom.Series[2].Points.AddXY(Timetags[i], val);
+                        chartR12Zoom.Series[3].Points.AddXY(Timetags[i], val);
                         break;
                     case FeatureChannelOptions.Abd:
                         ZoomFeatureList.Add(val1);
-                        chartR12Zoom.Series[0].Points.AddXY(Timetags[temp], val1);
-                        chartR12Zoom.Series[1].Points.AddXY(Timetags[temp], val2);
-                        chartR12Zoom.Series[3].Points.AddXY(Timetags[temp], val1);
+                        chartR12Zoom.Series[0].Points.AddXY(Timetags[i], val1);
+                        chartR12Zoom.Series[1].Points.AddXY(Timetags[i], val2);
+                        chartR12Zoom.Series[3].Points.AddXY(Timetags[i], val1);
                         break;
                     case FeatureChannelOptions.Tho:
                         ZoomFeatureList.Add(val2);
-                        chartR12Zoom.Series[0].Points.AddXY(Timetags[temp], val1);
-                        chartR12Zoom.Series[1].Points.AddXY(Timetags[temp], val2);
-                        chartR12Zoom.Series[3].Points.AddXY(Timetags[temp], val2);
+                        chartR12Zoom.Series[0].Points.AddXY(Timetags[i], val1);
+                        chartR12Zoom.Series[1].Points.AddXY(Timetags[i], val2);
+                        chartR12Zoom.Series[3].Points.AddXY(Timetags[i], val2);
                         break;
                     default:
 
                         break;
                 }
                 // hide empty data into buffer since only change of BPM is metered in zoom series
-                chartR12Zoom.Series[3].Points[temp - zoomfrom].IsEmpty = true;
+                chartR12Zoom.Series[3].Points[i - zoomfrom].IsEmpty = true;
             }
             // Series[3] now holds one hidden point per window sample. The detector starts fresh,
             // and FindFeaturesZoomWindow unhides the points at confirmed highs, which the BPM
