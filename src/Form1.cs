@@ -1611,24 +1611,22 @@ namespace BreathFileViewer
         {
             int first_sample_nr = x;
             int last_sample_nr = x;
-            int firstsamplenr = x;
-            int lastsamplenr = x;
-            firstsamplenr = x;
+            int backscan = x;
+            int forwardscan = x;
             // Scans back to the first row with a different tag. Index 0 itself is never compared.
-            for(; firstsamplenr > 0; firstsamplenr--)
+            for(; backscan > 0; backscan--)
             {
-                if (Timetags[firstsamplenr] != Timetags[x]) { first_sample_nr = firstsamplenr + 1; break; }
+                if (Timetags[backscan] != Timetags[x]) { first_sample_nr = backscan + 1; break; }
             }
-            lastsamplenr = x;
             // Scans forward to the first row of the next tag.
-            for (; lastsamplenr < Timetags.Count; lastsamplenr++)
+            for (; forwardscan < Timetags.Count; forwardscan++)
             {
-                if (Timetags[lastsamplenr] != Timetags[x]) { last_sample_nr = lastsamplenr; break; }
+                if (Timetags[forwardscan] != Timetags[x]) { last_sample_nr = forwardscan; break; }
             }
 
             // A run that reaches the start or the end of the list has no known length, so the rate
             // is 0.
-            if ((firstsamplenr==0) || (lastsamplenr == Timetags.Count))
+            if ((backscan==0) || (forwardscan == Timetags.Count))
             {
                 return 0.0F;
             }
