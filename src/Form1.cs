@@ -1481,8 +1481,8 @@ namespace BreathFileViewer
             chartXYZZoom.ChartAreas[0].CursorX.LineWidth = 1;
             // Puts the zoom cursors at the middle of the window, which is the sample under the
             // overview cursor.
-            chartR12Zoom.ChartAreas[0].CursorX.Position = (int)(chartR12Zoom.Series[3].Points.Count/2);
-            chartXYZZoom.ChartAreas[0].CursorX.Position = (int)(chartXYZZoom.Series[0].Points.Count / 2);
+            chartR12Zoom.ChartAreas[0].CursorX.Position = chartR12Zoom.Series[3].Points.Count/2;
+            chartXYZZoom.ChartAreas[0].CursorX.Position = chartXYZZoom.Series[0].Points.Count / 2;
             chartR12Zoom.Update();chartXYZZoom.Update();
             // zoomfrom plus the cursor point gives the sample index.
             ShowOrientationAtCursor((int)(zoomfrom + chartXYZZoom.ChartAreas[0].CursorX.Position));
@@ -1712,7 +1712,7 @@ namespace BreathFileViewer
             // samples per second that is 60*25/100 = 15 BPM.
             BPMcount = count-1;
             BPMaverage = (last_sample_nr - first_sample_nr) / BPMcount;
-            BPMZoom.Text = "" + string.Format("BPM window: {0:0.00}", (float)(60f*sps/ BPMaverage));
+            BPMZoom.Text = string.Format("BPM window: {0:0.00}", 60f*sps/ BPMaverage);
             BPMdebug.Text =   string.Format("#: {0:d} tot: {1:d}", BPMcount, BPMaverage);
             
 
@@ -1782,7 +1782,7 @@ namespace BreathFileViewer
             BPMcount = 1;
             // Markers at 150 and 250 at 25 samples per second give 60*25/100 = 15.
             BPMaverage = (last_sample_nr - first_sample_nr);
-            BPMCycleOutput.Text = "" + string.Format("BPM@cursor: {0:0.00}", 60f*sps / BPMaverage);
+            BPMCycleOutput.Text = string.Format("BPM@cursor: {0:0.00}", 60f*sps / BPMaverage);
             BPMdebug.Text = string.Format("#: {0:d} tot: {1:d} fp {2:d} lp {3:d}", BPMcount, BPMaverage,first_sample_nr,last_sample_nr);
 
 
