@@ -579,7 +579,6 @@ namespace BreathFileViewer
             // Tag for rows before the first non-empty time column and for copied rows.
             string datestring = "31/12/2021 00:00:00";
             string str = "";
-            string strprev = "";
             int R1=0,R2=0, X = 0, Y = 0, Z = 0;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";
@@ -648,7 +647,6 @@ namespace BreathFileViewer
                                 sr.Close();
                                 return;
                             }
-                            str = strprev;
                             // The copied row gets the last seen tag, and every list grows by one
                             // entry so all of them stay equal in length.
                             Timetags.Add(datestring);
@@ -661,12 +659,9 @@ namespace BreathFileViewer
                         TempList.Add(TempList[samplecount - 1]);
                         EventList.Add(EventList[samplecount - 1]);
                         samplecount++;
-                        ok = true;
                     }
                         else
                         {
-                            strprev = str;
-
                             // An empty time column keeps the previous tag.
                             if (substrings[5] != "") { datestring = substrings[5]; }
                             PacketnrList.Add(substrings[6]);
@@ -1567,17 +1562,15 @@ namespace BreathFileViewer
             Image shown = pictureBox1.Image;
             if (flat)
             {
-                var pixlformat = feetbitmap.PixelFormat;
                 // Rotating a fresh clone each time keeps rotations from piling up on the source
                 // bitmap.
-                feetbitmapTmp = feetbitmap.Clone(cloneRect, pixlformat);
+                feetbitmapTmp = feetbitmap.Clone(cloneRect, feetbitmap.PixelFormat);
                 feetbitmapTmp.RotateFlip(rot);
                 pictureBox1.Image = feetbitmapTmp;
             }
             else
             {
-                var pixlformat = standingbitmap.PixelFormat;
-                feetbitmapTmp = standingbitmap.Clone(cloneRectstanding, pixlformat);
+                feetbitmapTmp = standingbitmap.Clone(cloneRectstanding, standingbitmap.PixelFormat);
                 feetbitmapTmp.RotateFlip(rot);
                 pictureBox1.Image = feetbitmapTmp;
             }
@@ -1810,9 +1803,7 @@ namespace BreathFileViewer
 
             for (int i = 0; i < ZoomFeatureList.Count - 1; i++)
             {
-                int val;
-                val = ZoomFeatureList[i];
-                FindFeatures_NormalizedSample(val);
+                FindFeatures_NormalizedSample(ZoomFeatureList[i]);
                 global_index++;
             }
         }
@@ -1831,9 +1822,7 @@ namespace BreathFileViewer
             Init_algorithms();
             for (int i = 0; i < R1list.Count - 1; i++)
             {
-                int val;
-                val = R1list[i]; // make featuredetection on abdominal signal
-                FindFeatures_NormalizedSample(val);
+                FindFeatures_NormalizedSample(R1list[i]); // make featuredetection on abdominal signal
                 global_index++;
             }
         }
@@ -2014,12 +2003,11 @@ namespace BreathFileViewer
                         // slice desired rows to put in csv file
                         for (int i = Math.Max(0, Math.Min(from, to)); i < Math.Min(R1orgList.Count, Math.Max(from, to)); i++)
                         {
-                        str = "";
                         if (!Object.Equals(Timetags[i],prev_dt_string))  { dt_string = Timetags[i];  } else { dt_string = ""; }
                         prev_dt_string = Timetags[i];
                         // Column order matches what ReadFromFileAndLiveProcess_CSV expects, so a
                         // saved file can be opened again.
-                        str += String.Format("{0:d},{1:d},{2:d},{3:d},{4:d},{5},{6},{7},{8}", R1orgList[i], R2orgList[i], Xlist[i], Ylist[i], Zlist[i], dt_string, PacketnrList[i], TempList[i], EventList[i]);
+                        str = String.Format("{0:d},{1:d},{2:d},{3:d},{4:d},{5},{6},{7},{8}", R1orgList[i], R2orgList[i], Xlist[i], Ylist[i], Zlist[i], dt_string, PacketnrList[i], TempList[i], EventList[i]);
                             sw.WriteLine(str);
 
                         }
