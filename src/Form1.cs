@@ -1962,7 +1962,7 @@ namespace BreathFileViewer
             if (!dataloaded) { return; } //Nothing to write
              selstart = (int)((chartR12Extend.ChartAreas[0].CursorX.SelectionStart));
              selend = (int)((chartR12Extend.ChartAreas[0].CursorX.SelectionEnd));
-            if (selstart > -1 && selend > -1 && (Math.Abs(selstart - selend) * sparse_step > 500))
+            if (selstart > -1 && selend > -1 && (Math.Abs(selstart - selend) * sparse_step > MINIMUM_SELECTION_LENGTH))
             {
                 Write_File_Selection(Math.Min(selstart, selend)*sparse_step, Math.Max(selstart, selend) * sparse_step);
             }
