@@ -452,7 +452,7 @@ namespace BreathFileViewer
         /// so the image pictureBox1 shows can be replaced freely.
         /// </summary>
         private Bitmap feetbitmap;
-        private Bitmap feetbitmapTmp;
+        private Bitmap rotatedbitmap;
         private Bitmap standingbitmap;
         private Bitmap standingbitmapTmp;
         private RectangleF cloneRect;
@@ -546,7 +546,7 @@ namespace BreathFileViewer
             // The images are copied before any rotated clone replaces pictureBox1.Image.
             feetbitmap = new Bitmap(pictureBox1.Image); 
             standingbitmap = new Bitmap(pictureBox2.Image);
-            feetbitmapTmp = feetbitmap;
+            rotatedbitmap = feetbitmap;
             cloneRect = new RectangleF(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height);
             cloneRectstanding = new RectangleF(0, 0, pictureBox2.Image.Width, pictureBox2.Image.Height);
             // Sets the channel and series visibility from the default radio button. Its RedrawZoom
@@ -1564,15 +1564,15 @@ namespace BreathFileViewer
             {
                 // Rotating a fresh clone each time keeps rotations from piling up on the source
                 // bitmap.
-                feetbitmapTmp = feetbitmap.Clone(cloneRect, feetbitmap.PixelFormat);
-                feetbitmapTmp.RotateFlip(rot);
-                pictureBox1.Image = feetbitmapTmp;
+                rotatedbitmap = feetbitmap.Clone(cloneRect, feetbitmap.PixelFormat);
+                rotatedbitmap.RotateFlip(rot);
+                pictureBox1.Image = rotatedbitmap;
             }
             else
             {
-                feetbitmapTmp = standingbitmap.Clone(cloneRectstanding, standingbitmap.PixelFormat);
-                feetbitmapTmp.RotateFlip(rot);
-                pictureBox1.Image = feetbitmapTmp;
+                rotatedbitmap = standingbitmap.Clone(cloneRectstanding, standingbitmap.PixelFormat);
+                rotatedbitmap.RotateFlip(rot);
+                pictureBox1.Image = rotatedbitmap;
             }
             // The replaced picture is no longer shown, so its bitmap is released.
             if (shown != null) { shown.Dispose(); }
