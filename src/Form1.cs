@@ -1505,7 +1505,7 @@ namespace BreathFileViewer
             if (x >= R1list.Count-1) { return; };
             // The cursor point is relative to the window, so zoomfrom is added; the index is
             // clamped to the last tag.
-            labelTimeTagCursor.Text = "Time at cursor: " + Timetags[Math.Min(zoomfrom + (int)(chartR12Zoom.ChartAreas[0].CursorX.Position), Timetags.Count()-1)];
+            labelTimeTagCursor.Text = "Time at cursor: " + Timetags[Math.Min(zoomfrom + x, Timetags.Count()-1)];
             chartXYZZoom.ChartAreas[0].CursorX.SetCursorPixelPosition(pt, true);
             chartR12Zoom.Update();
             ShowOrientationAtCursor(zoomfrom + x);
